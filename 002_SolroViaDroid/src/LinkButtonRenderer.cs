@@ -1,0 +1,33 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using SolroVia;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Android;
+
+namespace SolroVia.Droid
+{
+	public class LinkButtonRenderer : ButtonRenderer
+	{
+        public LinkButtonRenderer ()
+		{
+        }
+
+        protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Button> e)
+        {
+            base.OnElementChanged(e);
+
+            //Get the Native Control
+            Android.Widget.Button nativeButton = (Android.Widget.Button)Control;
+            //Setting the background
+            nativeButton.Background = Resources.GetDrawable(Resource.Drawable.botton_underline);
+            //Set the text Paint Flags to support underline
+            nativeButton.PaintFlags = nativeButton.PaintFlags | Android.Graphics.PaintFlags.UnderlineText;
+        }
+
+	}
+
+}

@@ -1,0 +1,23 @@
+using Xamarin.Forms.Platform.Android;
+using Xamarin.Forms;
+using SolroVia.Droid;
+using Android.Widget;
+using SolroVia;
+
+namespace SolroVia.Droid
+{
+	public class NoThemeButtonRenderer : ButtonRenderer
+	{
+		public NoThemeButtonRenderer ()
+		{
+		}
+
+		protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Button> e)
+		{
+			base.OnElementChanged(e);
+			Android.Widget.Button nativeButton = (Android.Widget.Button)Control;
+			//Setting the background
+			nativeButton.Background = this.Resources.GetDrawable(Resource.Drawable.border_box);
+		}
+	}
+}

@@ -1,0 +1,25 @@
+using Xamarin.Forms.Platform.Android;
+using Xamarin.Forms;
+using SolroVia.Droid;
+using Android.Widget;
+using SolroVia;
+using Android.Views;
+
+namespace SolroVia.Droid
+{
+	public class NoThemeEntryRenderer : EntryRenderer
+	{
+		public NoThemeEntryRenderer ()
+		{
+		}
+		
+		protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
+		{
+			base.OnElementChanged(e);
+				Control.Background = (global::Android.Graphics.Drawables.Drawable)Resources.GetDrawable(Resource.Drawable.border_box);
+				//center text vertically
+				Control.Gravity = GravityFlags.CenterVertical;
+		}
+
+	}
+}
