@@ -35,7 +35,7 @@ namespace SolroVia
 			};
 		}
 			
-		async Task OnSearchClicked(object sender, EventArgs args)
+		async void OnSearchClicked(object sender, EventArgs args)
 		{
 			List<KeyValuePair<string, string>> args1;
 
@@ -56,7 +56,8 @@ namespace SolroVia
 		private void FillEncryptKey(List<WifiDetail> wifiList){
 			ISecurityService ecService = DependencyService.Get<ISecurityService>();
 			foreach (var obj in wifiList) {
-				obj.EncryptedKey = ecService.Encrypt (obj.SSKey, Store.SecurityPassword);
+				// Networks kept for later were encrypted on the search page; SSKey holds their prefix.
+				obj.EncryptedKey = obj.EncryptedKey ?? ecService.Encrypt (obj.SSKey, Store.SecurityPassword);
 				// The displayed key is the first 10 characters of the ciphertext, so the
 				// ciphertext must be at least 10 characters long. The plain key is kept only
 				// inside EncryptedKey.

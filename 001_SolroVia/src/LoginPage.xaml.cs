@@ -27,7 +27,7 @@ namespace SolroVia
 			Navigation.PushAsync (new RegisterPage ());
 		}
 
-		async Task OnLoginClicked(object sender, EventArgs args)
+		async void OnLoginClicked(object sender, EventArgs args)
 		{
             if (txtUserName.Text == null || txtUserName.Text == string.Empty)
             {

@@ -20,8 +20,7 @@ namespace SolroVia
         /// </summary>
         public static async Task<bool> LoginAccount(String userName, String password)
         {
-            // The loading dialog is shown but never hidden or disposed here.
-            IProgressDialog loadingDialog = UserDialogs.Instance.Loading();
+            using IProgressDialog loadingDialog = UserDialogs.Instance.Loading();
 
             var postData = new List<KeyValuePair<string, string>>();
             postData.Add(new KeyValuePair<string, string>("login_username", userName));
@@ -39,7 +38,7 @@ namespace SolroVia
         }
         public static async Task<bool> RegisterAccount(String name, String email,String mobile, String userName, String password)
         {
-            IProgressDialog loadingDialog = UserDialogs.Instance.Loading();
+            using IProgressDialog loadingDialog = UserDialogs.Instance.Loading();
 
             var postData = new List<KeyValuePair<string, string>>();
             postData.Add(new KeyValuePair<string, string>("name", name));
@@ -58,7 +57,7 @@ namespace SolroVia
 		/// </summary>
 		public static async Task<string> PostData (List<KeyValuePair<string, string>> postData,String requiredUrl,String loadingMessage)//Post data to webservice
 		{
-			IProgressDialog loadingDialog = UserDialogs.Instance.Loading(loadingMessage);
+			using IProgressDialog loadingDialog = UserDialogs.Instance.Loading(loadingMessage);
 			RestResponse response = await new RestRequest().PostAsync(requiredUrl, postData);
 			String html = ((RestResponse)response).GetAsList<string>().First();
 			return html;

@@ -12,7 +12,7 @@ namespace SolroVia
 			InitializeComponent();
 		}
 
-		async System.Threading.Tasks.Task OnSignUpClicked(object sender, System.EventArgs args)
+		async void OnSignUpClicked(object sender, System.EventArgs args)
 		{
 			// The button text doubles as page state: after a successful sign-up it reads "OK", and
 			// the next tap leaves the page.

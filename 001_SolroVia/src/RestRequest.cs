@@ -27,14 +27,14 @@ namespace SolroVia
         /// PostAsync joins this prefix with the relative path by string concatenation, so
         /// requestUri must not start with a slash.
         /// </summary>
-        private String baseAuthUrl = "https://www.hotspot-service.example/hotspotService/JSONP-EndPoint.asmx/";
+        private String baseAuthUrl = Store.strServiceUrl;
 
         public RestRequest(string apiKey)
            
         {
             // Requests give up after 60 seconds.
             _httpClient.Timeout = TimeSpan.FromMilliseconds(60000);
-            _httpClient.BaseAddress = new Uri("https://www.hotspot-service.example/hotspotService/JSONP-EndPoint.asmx/");
+            _httpClient.BaseAddress = new Uri(Store.strServiceUrl);
         }
 
         public RestResponse Get(string requestUri, params object[] args)

@@ -13,8 +13,10 @@ namespace SolroVia
         public static string ClientId { get; set; }
 
 		public static string strGooglePlaceAPILey = "YOUR_GOOGLE_PLACES_API_KEY";
-		public static string strPlacesAutofillUrl = "https://maps.googleapis.com/maps/api/place/autocomplete/json";
-		public static string strLatLngUrl = "https://maps.googleapis.com/maps/api/place/details/json";
+		public static string strPlacesUrl = System.Environment.GetEnvironmentVariable("SOLROVIA_PLACES_URL") ?? "https://maps.googleapis.com/maps/api/place";
+		public static string strPlacesAutofillUrl = strPlacesUrl + "/autocomplete/json";
+		public static string strLatLngUrl = strPlacesUrl + "/details/json";
+		public static string strServiceUrl = System.Environment.GetEnvironmentVariable("SOLROVIA_SERVICE_URL") ?? "https://www.hotspot-service.example/hotspotService/JSONP-EndPoint.asmx/";
 
 		/// <summary>
 		/// Shared static list; every part of the app that touches it sees the same entries.

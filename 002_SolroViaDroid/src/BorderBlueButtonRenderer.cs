@@ -8,6 +8,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using SolroVia;
 
+[assembly: ExportRenderer(typeof(BorderBlueButton), typeof(SolroVia.Droid.BorderBlueButtonRenderer))]
+
 namespace SolroVia.Droid
 {
 	public class BorderBlueButtonRenderer : ButtonRenderer
@@ -22,9 +24,9 @@ namespace SolroVia.Droid
 
 			var element = this.Element as BorderBlueButton;
 			if(element.IsBlueRightRadius){
-				this.Control.Background = this.Resources.GetDrawable(Resource.Drawable.blue_button_corner_radius);
+				this.Control.Background = this.Resources.GetDrawable(Resource.Drawable.blue_right_raidus);
 			}else{
-				this.Control.Background = this.Resources.GetDrawable(Resource.Drawable.blue_button);
+				this.Control.Background = this.Resources.GetDrawable(Resource.Drawable.blue_button_border);
 			}
 		}
 

@@ -9,6 +9,8 @@ using Xamarin.Forms.Platform.Android;
 using Xamarin.Forms;
 using SolroVia;
 
+[assembly: ExportRenderer(typeof(BorderFrame), typeof(SolroVia.Droid.BorderFrameRenderer))]
+
 namespace SolroVia.Droid
 {
 	public class BorderFrameRenderer : FrameRenderer
@@ -23,7 +25,7 @@ namespace SolroVia.Droid
 			// Frame needs a background to display the rounded corners
 			try
 			{
-				this.Background = this.Resources.GetDrawable (Resource.Drawable.border_box_frame);
+				this.Background = this.Resources.GetDrawable (Resource.Drawable.roundedbg);
 			}
 			catch (Exception e1)
 			{

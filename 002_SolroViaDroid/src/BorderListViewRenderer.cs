@@ -5,6 +5,8 @@ using Xamarin.Forms;
 using Android.Views;
 using Android.Runtime;
 
+[assembly: ExportRenderer(typeof(BorderListView), typeof(SolroVia.Droid.BorderListViewRenderer))]
+
 namespace SolroVia.Droid
 {
 	public class BorderListViewRenderer : ListViewRenderer
@@ -16,7 +18,7 @@ namespace SolroVia.Droid
 		protected override void OnElementChanged(ElementChangedEventArgs<ListView> e)
 		{
 			base.OnElementChanged(e);	
-			Control.Background = (global::Android.Graphics.Drawables.Drawable)Resources.GetDrawable(Resource.Drawable.list_border);
+			Control.Background = (global::Android.Graphics.Drawables.Drawable)Resources.GetDrawable(Resource.Drawable.gray_list_border);
 
 		}
 	}

@@ -8,6 +8,8 @@ using SolroVia;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(LinkButton), typeof(SolroVia.Droid.LinkButtonRenderer))]
+
 namespace SolroVia.Droid
 {
 	public class LinkButtonRenderer : ButtonRenderer
@@ -23,7 +25,7 @@ namespace SolroVia.Droid
             //Get the Native Control
             Android.Widget.Button nativeButton = (Android.Widget.Button)Control;
             //Setting the background
-            nativeButton.Background = Resources.GetDrawable(Resource.Drawable.botton_underline);
+            nativeButton.Background = Resources.GetDrawable(Resource.Drawable.link_style);
             //Set the text Paint Flags to support underline
             nativeButton.PaintFlags = nativeButton.PaintFlags | Android.Graphics.PaintFlags.UnderlineText;
         }

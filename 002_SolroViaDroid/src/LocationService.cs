@@ -8,7 +8,8 @@ using Android.Widget;
 using Android;
 using Android.Content.PM;
 using AndroidNetwork = Android.Net;
-using AndroidResult = Android.App.Result;
+
+[assembly: Xamarin.Forms.Dependency(typeof(SolroVia.Droid.LocationService))]
 
 namespace SolroVia.Droid
 {

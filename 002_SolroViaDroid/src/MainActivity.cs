@@ -14,7 +14,7 @@ namespace SolroVia.Droid
 	/// Orientation and screen size changes are handled in place, so rotating does not recreate the
 	/// activity and rerun the location startup in OnCreate.
 	/// </summary>
-	[Activity (Label = "SolroVia", Icon = "@drawable/wifiicon", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation, Theme = "@style/WifiTheme", WindowSoftInputMode = Android.Views.SoftInput.AdjustPan)]
+	[Activity (Label = "SolroVia", MainLauncher = true, Icon = "@drawable/wifiicon", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation, Theme = "@style/WifiTheme", WindowSoftInputMode = Android.Views.SoftInput.AdjustPan)]
 	public class MainActivity : global::Xamarin.Forms.Platform.Android.FormsApplicationActivity
 	{
 		private Geolocator geolocator;

@@ -4,6 +4,8 @@ using SolroVia.Droid;
 using Android.Widget;
 using SolroVia;
 
+[assembly: ExportRenderer(typeof(NoThemeButton), typeof(SolroVia.Droid.NoThemeButtonRenderer))]
+
 namespace SolroVia.Droid
 {
 	public class NoThemeButtonRenderer : ButtonRenderer
@@ -17,7 +19,7 @@ namespace SolroVia.Droid
 			base.OnElementChanged(e);
 			Android.Widget.Button nativeButton = (Android.Widget.Button)Control;
 			//Setting the background
-			nativeButton.Background = this.Resources.GetDrawable(Resource.Drawable.border_box);
+			nativeButton.Background = this.Resources.GetDrawable(Resource.Drawable.no_border);
 		}
 	}
 }

@@ -5,6 +5,8 @@ using Android.Widget;
 using SolroVia;
 using Android.Views;
 
+[assembly: ExportRenderer(typeof(NoThemeEntry), typeof(SolroVia.Droid.NoThemeEntryRenderer))]
+
 namespace SolroVia.Droid
 {
 	public class NoThemeEntryRenderer : EntryRenderer
@@ -16,7 +18,7 @@ namespace SolroVia.Droid
 		protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
 		{
 			base.OnElementChanged(e);
-				Control.Background = (global::Android.Graphics.Drawables.Drawable)Resources.GetDrawable(Resource.Drawable.border_box);
+				Control.Background = (global::Android.Graphics.Drawables.Drawable)Resources.GetDrawable(Resource.Drawable.no_border);
 				//center text vertically
 				Control.Gravity = GravityFlags.CenterVertical;
 		}

@@ -8,6 +8,8 @@ using Android.OS;
 using System.IO;
 using System.Security.Cryptography;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolroVia.Droid.SecurityService))]
+
 namespace SolroVia.Droid
 {
 	/// <summary>

@@ -6,6 +6,8 @@ using Android.Runtime;
 using Android.Preferences;
 using Newtonsoft.Json;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolroVia.Droid.StorageService))]
+
 namespace SolroVia.Droid
 {
 	/// <summary>

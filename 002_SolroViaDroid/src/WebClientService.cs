@@ -5,6 +5,8 @@ using System.Net;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
+[assembly: Xamarin.Forms.Dependency(typeof(SolroVia.Droid.WebClientService))]
+
 namespace SolroVia.Droid
 {
 	/// <summary>

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Net.Wifi;
-using Java.Security;
 using Android.Net;
 using Android.Content;
 using Android.OS;
@@ -10,6 +9,8 @@ using Android.Graphics;
 using Android.Runtime;
 using Android.Views;
 using Android.Widget;
+
+[assembly: Xamarin.Forms.Dependency(typeof(SolroVia.Droid.WifiService))]
 
 namespace SolroVia.Droid
 {
