@@ -44,7 +44,7 @@ namespace Phone
 				{
 					action();
 				}
-				catch (Exception e)
+				catch (Exception e) when (!(e is ThreadAbortException))
 				{
 					// An exception nothing catches ends the app, as on Android.
 					Screen.Crash(e);
