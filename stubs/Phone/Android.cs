@@ -42,11 +42,6 @@ namespace Android.App
 			else
 				Looper.Main.Post(action);
 		}
-
-		public void Finish()
-		{
-			Looper.Main.Quit();
-		}
 	}
 }
 

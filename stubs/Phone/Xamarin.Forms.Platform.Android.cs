@@ -137,11 +137,6 @@ namespace Xamarin.Forms.Platform.Android
 {
 	public class FormsApplicationActivity : global::Android.App.Activity
 	{
-		protected override void OnCreate(Bundle savedInstanceState)
-		{
-			base.OnCreate(savedInstanceState);
-		}
-
 		/// <summary>Makes the app current and shows its MainPage.</summary>
 		protected void LoadApplication(Application application)
 		{
@@ -155,12 +150,7 @@ namespace Xamarin.Forms.Platform.Android
 	{
 		public ElementChangedEventArgs(TElement oldElement, TElement newElement)
 		{
-			OldElement = oldElement;
-			NewElement = newElement;
 		}
-
-		public TElement OldElement { get; }
-		public TElement NewElement { get; }
 	}
 
 	/// <summary>What the screen asks of a renderer: the element it draws and the drawable it set.</summary>

@@ -17,12 +17,6 @@ namespace Xamarin.Geolocation
 
 	public class PositionEventArgs : EventArgs
 	{
-		public PositionEventArgs(Position position)
-		{
-			Position = position;
-		}
-
-		public Position Position { get; }
 	}
 
 	public class PositionErrorEventArgs : EventArgs
@@ -58,7 +52,7 @@ namespace Xamarin.Geolocation
 			if (position == null)
 				PositionError?.Invoke(this, new PositionErrorEventArgs());
 			else
-				PositionChanged?.Invoke(this, new PositionEventArgs(position));
+				PositionChanged?.Invoke(this, new PositionEventArgs());
 		}
 
 		public void StopListening()
