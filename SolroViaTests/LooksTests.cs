@@ -12,7 +12,7 @@ namespace SolroViaTests
 			{
 				service.Account("ann", "pw");
 				service.Network("1", "Home", "homekey", "51.5117", "-0.1240");
-				var shown = Phone.RunAt(service, "51.5117,-0.1240", null, "tap REGISTER", "back", Phone.LogIn, "tap WIFI SEARCH", "tap SEARCH OTHER LOCATION", "type Please input location = Lond");
+				var shown = Phone.RunAt(service, Phone.Here, null, "tap REGISTER", "back", Phone.LogIn, "tap WIFI SEARCH", "tap SEARCH OTHER LOCATION", "type Please input location = Lond");
 				Assert.Contains("entry User Name = \"\" [gray_entry_border]", shown[0]);
 				Assert.Contains("entry Password = \"\" [gray_entry_border]", shown[0]);
 				Assert.Contains("button \"LOGIN\"\n", shown[0]);

@@ -5,7 +5,6 @@ namespace SolroViaTests
 {
 	public class NetworkListTests
 	{
-		const string Here = "51.5117,-0.1240";
 
 		static string Row(int number, string left, string ssid, string key, string right)
 		{
@@ -14,7 +13,7 @@ namespace SolroViaTests
 
 		static void Listed(string screen, int number, string ssid)
 		{
-			Assert.Matches(new Regex(Regex.Escape(Row(number, "check.png", ssid, "KEY", "pencil.png")).Replace("KEY", "[A-Za-z0-9+/]{10}")), screen);
+			Assert.Matches(new Regex(Regex.Escape(Row(number, "check.png", ssid, "KEY", "pencil.png")).Replace("KEY", Phone.KeyPrefix)), screen);
 		}
 
 		[Fact]
@@ -51,7 +50,7 @@ namespace SolroViaTests
 			using (var service = new HotspotService())
 			{
 				service.Account("ann", "pw");
-				var shown = Phone.RunAt(service, Here, null, Phone.LogIn, "type SSID = Cafe", "tap ADD WIFI", "tap Ok", "type Key = cafekey", "tap ADD WIFI");
+				var shown = Phone.RunAt(service, Phone.Here, null, Phone.LogIn, "type SSID = Cafe", "tap ADD WIFI", "tap Ok", "type Key = cafekey", "tap ADD WIFI");
 				Assert.Contains("alert: Please fill the empty field. [Ok]", shown[5]);
 				Assert.DoesNotContain("row 1", shown[6]);
 				Listed(shown[8], 1, "Cafe");
@@ -66,9 +65,9 @@ namespace SolroViaTests
 			{
 				service.Account("ann", "pw");
 				service.Network("1", "Cafe", "cafekey", "51.5117", "-0.1240");
-				var shown = Phone.RunAt(service, Here, null, Phone.LogIn, "row 1 pencil.png", "type SSID = Cafe 2", "type Key = newkey", "row 1 save.png", "yes");
-				Assert.Matches("row 1: button trash.png \\[no_border\\] \\| \"Cafe\" \\| \"[A-Za-z0-9+/]{10}\" \\| button save.png", shown[4]);
-				Assert.Matches("entry Key = \"[A-Za-z0-9+/]{10}\"", shown[4]);
+				var shown = Phone.RunAt(service, Phone.Here, null, Phone.LogIn, "row 1 pencil.png", "type SSID = Cafe 2", "type Key = newkey", "row 1 save.png", "yes");
+				Assert.Matches("row 1: button trash.png \\[no_border\\] \\| \"Cafe\" \\| \"" + Phone.KeyPrefix + "\" \\| button save.png", shown[4]);
+				Assert.Matches("entry Key = \"" + Phone.KeyPrefix + "\"", shown[4]);
 				Assert.Contains("confirm: Update - Do you want to update the ssid and key? [Yes/No]", shown[7]);
 				Assert.Contains(Row(1, "check.png", "Cafe 2", "newkey", "pencil.png"), shown[8]);
 				Assert.Contains("<SSID>Cafe 2</SSID><SSKey>newkey</SSKey>", service.Post("LoadWIFIsByClientId", "ClientId", "1"));

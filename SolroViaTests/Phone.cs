@@ -108,6 +108,12 @@ namespace SolroViaTests
 			return RunAt(service, null, null, touches);
 		}
 
+		/// <summary>The phone's position at Covent Garden, where the tests' networks stand.</summary>
+		public const string Here = "51.5117,-0.1240";
+
+		/// <summary>The first 10 characters of a key's ciphertext, as the lists show it.</summary>
+		public const string KeyPrefix = "[A-Za-z0-9+/]{10}";
+
 		public static readonly string[] LogIn = { "type User Name = ann", "type Password = pw", "tap LOGIN" };
 	}
 }

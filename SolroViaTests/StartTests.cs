@@ -28,7 +28,7 @@ namespace SolroViaTests
 			{
 				service.Account("ann", "pw");
 				Phone.Run(service, Phone.LogIn);
-				var start = Phone.RunAt(service, "51.5117,-0.1240", null)[0];
+				var start = Phone.RunAt(service, Phone.Here, null)[0];
 				Assert.DoesNotContain("toast:", start);
 				Assert.Contains("== AccountPage ==", start);
 				Assert.Contains("\"My Account\"", start);

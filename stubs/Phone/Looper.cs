@@ -63,8 +63,7 @@ namespace Phone
 		public void Post(Action action)
 		{
 			Interlocked.Exchange(ref lastActivity, clock.ElapsedMilliseconds);
-			if (!queue.IsAddingCompleted)
-				queue.Add(action);
+			queue.Add(action);
 		}
 
 		public override void Send(SendOrPostCallback d, object state)

@@ -223,10 +223,10 @@ namespace Phone
 			}
 			if (pending != null)
 			{
-				bool? answer = word == "yes" ? true : word == "no" ? false : (bool?)null;
-				if (pending.Cancel == null && word == "tap" && rest == pending.Ok)
-					answer = false;
-				if (answer == null || pending.Cancel == null && word != "tap")
+				// An alert is dismissed by its one button, a confirm answered yes or no.
+				bool? answer = pending.Cancel == null ? (word == "tap" && rest == pending.Ok ? false : (bool?)null)
+					: word == "yes" ? true : word == "no" ? false : (bool?)null;
+				if (answer == null)
 				{
 					Show("the dialog is waiting for " + (pending.Cancel == null ? "tap " + pending.Ok : "yes or no"));
 					return;

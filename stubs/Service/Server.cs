@@ -43,8 +43,10 @@ namespace Service
 
 		class Place
 		{
-			public string description, place_id;
-			public double lat, lng;
+			public string description { get; set; }
+			public string place_id { get; set; }
+			public double lat { get; set; }
+			public double lng { get; set; }
 		}
 
 		readonly HttpListener listener = new HttpListener();
