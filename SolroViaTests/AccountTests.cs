@@ -20,6 +20,10 @@ namespace SolroViaTests
 
 				shown = Phone.Run(service, Form, "tap SIGN UP");
 				Assert.Contains("alert: Error! - Couldn't create the account now, Please try again! [Ok]", shown[8]);
+
+				service.Dispose();
+				shown = Phone.Run(service, Form, "tap SIGN UP");
+				Assert.Contains("alert: Error! - Couldn't create the account now, Please try again! [Ok]", shown[8]);
 			}
 		}
 
@@ -29,9 +33,10 @@ namespace SolroViaTests
 			using (var service = new HotspotService())
 			{
 				service.Account("ann", "pw");
-				var shown = Phone.Run(service, "type User Name = ann", "type Password = wrong", "tap LOGIN", "type Password = pw", "tap LOGIN");
+				var shown = Phone.Run(service, "type User Name = ann", "type Password = wrong", "tap LOGIN", "tap Ok", "type Password = pw", "tap LOGIN");
+				Assert.Contains("alert: Error! - Invalid User Name Or Password! [Ok]", shown[3]);
 				Assert.Contains("== LoginPage ==", shown[3]);
-				Assert.Contains("== AccountPage ==", shown[5]);
+				Assert.Contains("== AccountPage ==", shown[6]);
 				Assert.Contains("== AccountPage ==", Phone.Run(service)[0]);
 			}
 		}
@@ -55,9 +60,11 @@ namespace SolroViaTests
 		{
 			using (var service = new HotspotService())
 			{
-				var shown = Phone.Run(service, "tap LOGIN", "tap Ok", "type User Name = ann", "tap LOGIN");
+				service.Dispose();
+				var shown = Phone.Run(service, "tap LOGIN", "tap Ok", "type User Name = ann", "tap LOGIN", "tap Ok", "type Password = pw", "tap LOGIN");
 				Assert.Contains("alert: Error! - Enter the user name [Ok]", shown[1]);
 				Assert.Contains("alert: Error! - Enter the password [Ok]", shown[4]);
+				Assert.Contains("== LoginPage ==", shown[7]);
 			}
 		}
 

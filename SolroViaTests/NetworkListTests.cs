@@ -50,7 +50,7 @@ namespace SolroViaTests
 			using (var service = new HotspotService())
 			{
 				service.Account("ann", "pw");
-				var shown = Phone.RunAt(service, Phone.Here, null, Phone.LogIn, "type SSID = Cafe", "tap ADD WIFI", "tap Ok", "type Key = cafekey", "tap ADD WIFI");
+				var shown = Phone.RunIn(Phone.German, service, Phone.Here, null, Phone.LogIn, "type SSID = Cafe", "tap ADD WIFI", "tap Ok", "type Key = cafekey", "tap ADD WIFI");
 				Assert.Contains("alert: Please fill the empty field. [Ok]", shown[5]);
 				Assert.DoesNotContain("row 1", shown[6]);
 				Listed(shown[8], 1, "Cafe");
@@ -65,12 +65,19 @@ namespace SolroViaTests
 			{
 				service.Account("ann", "pw");
 				service.Network("1", "Cafe", "cafekey", "51.5117", "-0.1240");
-				var shown = Phone.RunAt(service, Phone.Here, null, Phone.LogIn, "row 1 pencil.png", "type SSID = Cafe 2", "type Key = newkey", "row 1 save.png", "yes");
+				service.Network("1", "Library", "librarykey", "51.5117", "-0.1240");
+				var shown = Phone.RunAt(service, Phone.Here, null, Phone.LogIn, "row 1 pencil.png", "type SSID = Cafe 2", "type Key = newkey", "row 1 save.png", "yes",
+					"row 2 pencil.png", "type SSID = Library 2", "row 2 save.png", "yes");
 				Assert.Matches("row 1: button trash.png \\[no_border\\] \\| \"Cafe\" \\| \"" + Phone.KeyPrefix + "\" \\| button save.png", shown[4]);
 				Assert.Matches("entry Key = \"" + Phone.KeyPrefix + "\"", shown[4]);
 				Assert.Contains("confirm: Update - Do you want to update the ssid and key? [Yes/No]", shown[7]);
 				Assert.Contains(Row(1, "check.png", "Cafe 2", "newkey", "pencil.png"), shown[8]);
 				Assert.Contains("<SSID>Cafe 2</SSID><SSKey>newkey</SSKey>", service.Post("LoadWIFIsByClientId", "ClientId", "1"));
+				Assert.Contains("<SSID>Library 2</SSID><SSKey>librarykey</SSKey>", service.Post("LoadWIFIsByClientId", "ClientId", "1"));
+
+				service.Dispose();
+				shown = Phone.Run(service, "row 1 pencil.png", "type SSID = Offline", "row 1 save.png", "yes");
+				Listed(shown[4], 1, "Cafe");
 			}
 		}
 
@@ -88,6 +95,10 @@ namespace SolroViaTests
 				Listed(shown[7], 1, "Library");
 				Assert.DoesNotContain("row 2", shown[7]);
 				Assert.DoesNotContain("Cafe", service.Post("LoadWIFIsByClientId", "ClientId", "1"));
+
+				service.Dispose();
+				shown = Phone.Run(service, "row 1 pencil.png", "row 1 trash.png", "yes");
+				Assert.Matches("row 1: button trash.png \\[no_border\\] \\| \"Library\"", shown[3]);
 			}
 		}
 	}

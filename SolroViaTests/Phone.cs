@@ -64,6 +64,12 @@ namespace SolroViaTests
 		/// </summary>
 		public static List<string> RunAt(HotspotService service, string gps, string wifi, params object[] touches)
 		{
+			return RunIn(null, service, gps, wifi, touches);
+		}
+
+		/// <summary>As RunAt, on a phone set to a language (LANG), e.g. German, which writes 51,5 for 51.5.</summary>
+		public static List<string> RunIn(string language, HotspotService service, string gps, string wifi, params object[] touches)
+		{
 			var bin = AppDomain.CurrentDomain.BaseDirectory;
 			var start = new ProcessStartInfo("mono", "\"" + Path.Combine(bin, "Phone.exe") + "\"")
 			{
@@ -79,6 +85,8 @@ namespace SolroViaTests
 				start.EnvironmentVariables["ANDROID_GPS"] = gps;
 			if (wifi != null)
 				start.EnvironmentVariables["ANDROID_WIFI"] = wifi;
+			if (language != null)
+				start.EnvironmentVariables["LANG"] = start.EnvironmentVariables["LC_ALL"] = language;
 			start.EnvironmentVariables["SOLROVIA_SERVICE_URL"] = service.ServiceUrl;
 			start.EnvironmentVariables["SOLROVIA_PLACES_URL"] = "http://127.0.0.1:" + service.Port + "/maps/api/place";
 			using (var phone = Process.Start(start))
@@ -113,6 +121,8 @@ namespace SolroViaTests
 
 		/// <summary>The first 10 characters of a key's ciphertext, as the lists show it.</summary>
 		public const string KeyPrefix = "[A-Za-z0-9+/]{10}";
+
+		public const string German = "de_DE.UTF-8";
 
 		public static readonly string[] LogIn = { "type User Name = ann", "type Password = pw", "tap LOGIN" };
 	}

@@ -1,3 +1,4 @@
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace SolroViaTests
@@ -16,7 +17,7 @@ namespace SolroViaTests
 				service.Network("1", "Home", "homekey", "51.5117", "-0.1240");
 				service.Network("2", "Near", "nearkey", "51.5120", "-0.1240");
 				service.Network("2", "Far", "farkey", "51.5123", "-0.1240");
-				var shown = Phone.RunAt(service, Phone.Here, "Near|[WPA2-PSK-CCMP][ESS]", Phone.LogIn, "tap WIFI SEARCH", "row 2 star.png", "row 2 active_star.png", "row 2");
+				var shown = Phone.RunIn(Phone.German, service, Phone.Here, "Near|[WPA2-PSK-CCMP][ESS]", Phone.LogIn, "tap WIFI SEARCH", "row 2 star.png", "row 2 active_star.png", "row 2");
 				Assert.Matches("row 1: button star.png \\[no_border\\] \\| \"Home\" \\| \"" + Phone.KeyPrefix + "\" \\| image connect.png\n", shown[4]);
 				Assert.Matches("row 2: button star.png \\[no_border\\] \\| \"Near\" \\| \"" + Phone.KeyPrefix + "\" \\| image connect.png\n", shown[4]);
 				Assert.DoesNotContain("Far", shown[4]);
@@ -53,7 +54,7 @@ namespace SolroViaTests
 				service.Account("ann", "pw");
 				service.Network("1", "Home", "homekey", "51.5117", "-0.1240");
 				service.Network("1", "Station", "stationkey", "51.5309", "-0.1238");
-				var shown = Phone.RunAt(service, Phone.Here, "Station|[WPA2-PSK-CCMP][ESS]", Phone.LogIn, ToOtherLocation,
+				var shown = Phone.RunIn(Phone.German, service, Phone.Here, "Station|[WPA2-PSK-CCMP][ESS]", Phone.LogIn, ToOtherLocation,
 					"type Please input location = King", "row 1", "tap search_half.png", "row 1");
 				Assert.Contains("row 1: \"King's Cross, London, UK\"", shown[6]);
 				Assert.Contains("entry Please input location = \"King's Cross, London, UK\"", shown[7]);
@@ -62,6 +63,10 @@ namespace SolroViaTests
 				Assert.DoesNotContain("Home", shown[8]);
 				Assert.Contains("wifi: joined \"Station\" with key \"stationkey\"", shown[9]);
 				Assert.Contains("== ConnectionPage ==", shown[9]);
+
+				service.Dispose();
+				shown = Phone.Run(service, ToOtherLocation, "tap search_half.png");
+				Assert.Contains("== LocationPage ==", shown[3]);
 			}
 		}
 
@@ -73,12 +78,13 @@ namespace SolroViaTests
 				service.Account("ann", "pw");
 				service.Network("1", "Home", "homekey", "51.5117", "-0.1240");
 				var shown = Phone.RunAt(service, Phone.Here, "Home|[WEP][ESS]", Phone.LogIn, "tap WIFI SEARCH", "row 1 star.png", "tap SEARCH OTHER LOCATION",
-					"tap search_half.png", "type Please input location = Bra", "type Please input location = Bran", "row 2", "tap search_half.png", "row 1");
+					"tap search_half.png", "type Please input location = Bra", "type Please input location = Bran", "row 2", "tap search_half.png", "tap search_half.png", "row 1");
 				Assert.Matches("row 1: \"Home\" \\| \"" + Phone.KeyPrefix + "\" \\| image star.png\n", shown[7]);
 				Assert.DoesNotContain("Brandenburger", shown[8]);
 				Assert.Contains("row 2: \"Brandenburger Tor, Berlin, Germany\"", shown[9]);
-				Assert.Matches("row 1: \"Home\" \\| \"" + Phone.KeyPrefix + "\" \\| image active_star.png\n", shown[11]);
-				Assert.Contains("wifi: joined \"Home\" with key \"homekey\"", shown[12]);
+				Assert.Matches("row 1: \"Home\" \\| \"" + Phone.KeyPrefix + "\" \\| image active_star.png\n", shown[12]);
+				Assert.Single(Regex.Matches(shown[13], "wifi: joined"));
+				Assert.Contains("wifi: joined \"Home\" with key \"homekey\"", shown[13]);
 			}
 		}
 	}

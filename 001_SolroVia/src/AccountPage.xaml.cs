@@ -145,14 +145,20 @@ namespace SolroVia
 				{
 					if (bYes)
 					{
-						string jsonResult = await NetworkService.PostData(MakeDeletingWifiData(wifiDetail.Id), "DeleteWIFI", "Delete WIFI");
+						try
+						{
+							string jsonResult = await NetworkService.PostData(MakeDeletingWifiData(wifiDetail.Id), "DeleteWIFI", "Delete WIFI");
 
-						// A non-empty response ends the handler without a reload. The list
-						// refreshes only after an empty reply.
-						if (jsonResult != string.Empty)
-							return;
-						
-						await RoadDataToTableView();
+							// A non-empty response ends the handler without a reload. The list
+							// refreshes only after an empty reply.
+							if (jsonResult != string.Empty)
+								return;
+							
+							await RoadDataToTableView();
+						}
+						catch (Exception)
+						{
+						}
 					}
 				}
 			};
@@ -190,7 +196,20 @@ namespace SolroVia
 							wifiDetail.SSID = txtSsid.Text;
 							wifiDetail.SSKey = txtKey.Text;
 
-							await NetworkService.PostData(MakeUpdatingWifiData(wifiDetail), "UpdateWiFiDetail", "Update WIFIs");
+							try
+							{
+								await NetworkService.PostData(MakeUpdatingWifiData(wifiDetail), "UpdateWiFiDetail", "Update WIFIs");
+							}
+							catch (Exception)
+							{
+								// The update did not reach the service, so the rows are loaded again.
+								await RoadDataToTableView();
+							}
+						}
+						else
+						{
+							wifiDetail.LeftImage = "check.png";
+							wifiDetail.RightImage = "pencil.png";
 						}
 					}
 				};
@@ -281,7 +300,8 @@ namespace SolroVia
 				new KeyValuePair<string, string>("WiFiDetailId", wifiDetail.Id),
 				new KeyValuePair<string, string>("ClientId", Store.ClientId),
 				new KeyValuePair<string, string>("SSID", wifiDetail.SSID),
-				new KeyValuePair<string, string>("SSKey", wifiDetail.SSKey),
+				// A key left as the shown ciphertext prefix keeps the real key.
+				new KeyValuePair<string, string>("SSKey", wifiDetail.SSKey == wifiDetail.EncryptedKey.Substring(0, 10) ? encriptedKey : wifiDetail.SSKey),
 				new KeyValuePair<string, string>("Latitude", App.Latitude),
 				new KeyValuePair<string, string>("Longitude", App.Longitude),
 				new KeyValuePair<string, string>("LandLine", string.Empty)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Acr.UserDialogs;
@@ -57,10 +58,10 @@ namespace SolroVia
 			foreach (var x in allList)
 			{
 			    var distance =
-			         DependencyService.Get<ILocationService>().DistanceFromLonAndLat(Convert.ToDouble(App.Latitude),
-			                                                                        Convert.ToDouble(App.Longitude),
-			                                                                        Convert.ToDouble(x.Latitude),
-			                                                                        Convert.ToDouble(x.Longitude));
+			         DependencyService.Get<ILocationService>().DistanceFromLonAndLat(Convert.ToDouble(App.Latitude, CultureInfo.InvariantCulture),
+			                                                                        Convert.ToDouble(App.Longitude, CultureInfo.InvariantCulture),
+			                                                                        Convert.ToDouble(x.Latitude, CultureInfo.InvariantCulture),
+			                                                                        Convert.ToDouble(x.Longitude, CultureInfo.InvariantCulture));
 				// Keeps only networks closer than 50 in the units DistanceFromLonAndLat returns; a
 				// network at exactly 50 is excluded.
 				if (distance < 50)

@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Xamarin.Forms;
 using Acr.UserDialogs;
 using System.Collections.ObjectModel;
+using System.Globalization;
 
 namespace SolroVia
 {
@@ -37,19 +38,25 @@ namespace SolroVia
 			
 		async void OnSearchClicked(object sender, EventArgs args)
 		{
-			List<KeyValuePair<string, string>> args1;
+			try
+			{
+				List<KeyValuePair<string, string>> args1;
 
-			args1 = await MakeLoadWifiLocation();
-			string strWifis = await NetworkService.PostData (args1, "LoadAllWIFIsByLatLng", "Load WIFIs By Location");
+				args1 = await MakeLoadWifiLocation();
+				string strWifis = await NetworkService.PostData (args1, "LoadAllWIFIsByLatLng", "Load WIFIs By Location");
 
-			var objWifiValue = BasePage.GetWifiValue (strWifis);
-			// With no nearby results, the saved-for-later list is shown instead.
-			if (objWifiValue == null || objWifiValue.Count == 0) {
-				this.FillEncryptKey (Store.LaterSavingWifiList);
-				viewModel.WifiDetails = new ObservableCollection<WifiDetail> (Store.LaterSavingWifiList);
-			} else {
-				this.FillEncryptKey (objWifiValue);
-				viewModel.WifiDetails = new ObservableCollection<WifiDetail> (objWifiValue);
+				var objWifiValue = BasePage.GetWifiValue (strWifis);
+				// With no nearby results, the saved-for-later list is shown instead.
+				if (objWifiValue == null || objWifiValue.Count == 0) {
+					this.FillEncryptKey (Store.LaterSavingWifiList);
+					viewModel.WifiDetails = new ObservableCollection<WifiDetail> (Store.LaterSavingWifiList);
+				} else {
+					this.FillEncryptKey (objWifiValue);
+					viewModel.WifiDetails = new ObservableCollection<WifiDetail> (objWifiValue);
+				}
+			}
+			catch (Exception)
+			{
 			}
 		}
 
@@ -111,12 +118,12 @@ namespace SolroVia
 
 				var address = await DependencyService.Get<IWebClientService> ().GetLatLngFromAddr (url);
 				// If the place lookup fails, the device's own position is used.
-				if (address == null) {
+				if (address == null || address.result == null) {
 					latitude = App.Latitude;
 					longitude = App.Longitude;
 				} else {
-					latitude = address.result.geometry.location.lat.ToString ();
-					longitude = address.result.geometry.location.lng.ToString ();
+					latitude = address.result.geometry.location.lat.ToString (CultureInfo.InvariantCulture);
+					longitude = address.result.geometry.location.lng.ToString (CultureInfo.InvariantCulture);
 				}
 			} else {
 				latitude = App.Latitude;

@@ -41,35 +41,42 @@ namespace SolroVia
                 return;
             }
 
-			bool isAccountLogged = await NetworkService.LoginAccount (txtUserName.Text, txtPassword.Text);
-
-			if (isAccountLogged == true)
+			try
 			{
-				string clientId = await NetworkService.PostData(MakePostData(txtUserName.Text, txtPassword.Text), 
-					"LoadAccountByUsernameAndPassword", "Getting Client Id");
+				bool isAccountLogged = await NetworkService.LoginAccount (txtUserName.Text, txtPassword.Text);
 
-                HtmlDocument htmlSnippet = new HtmlDocument();
-                htmlSnippet.LoadHtml(clientId);
+				if (isAccountLogged == true)
+				{
+					string clientId = await NetworkService.PostData(MakePostData(txtUserName.Text, txtPassword.Text), 
+						"LoadAccountByUsernameAndPassword", "Getting Client Id");
 
-                // The client id response counts as empty when its text content is exactly a single
-                // CRLF; any other empty form, such as "" or whitespace alone, passes this check
-                // and is stored.
-                if(htmlSnippet.DocumentNode.InnerText == "\r\n")
-                {
-                    await DisplayAlert("Error!", "Invalid User Name Or Password!", "Ok");
-                    return;
-                }
+                    HtmlDocument htmlSnippet = new HtmlDocument();
+                    htmlSnippet.LoadHtml(clientId);
 
-                // Trimmed so surrounding line breaks from the response body are not kept in the
-                // stored id.
-                Store.ClientId = htmlSnippet.DocumentNode.InnerText.Trim();
+                    // The client id response counts as empty when its text content is exactly a single
+                    // CRLF; any other empty form, such as "" or whitespace alone, passes this check
+                    // and is stored.
+                    if(htmlSnippet.DocumentNode.InnerText == "\r\n")
+                    {
+                        await DisplayAlert("Error!", "Invalid User Name Or Password!", "Ok");
+                        return;
+                    }
 
-				// Credentials are saved only after a client id was obtained, so a failed lookup
-				// never persists them.
-				DependencyService.Get<IStorageService> ().SaveUserInfo (txtUserName.Text, txtPassword.Text);
-				await Navigation.PushAsync (new AccountPage ());
+                    // Trimmed so surrounding line breaks from the response body are not kept in the
+                    // stored id.
+                    Store.ClientId = htmlSnippet.DocumentNode.InnerText.Trim();
+
+					// Credentials are saved only after a client id was obtained, so a failed lookup
+					// never persists them.
+					DependencyService.Get<IStorageService> ().SaveUserInfo (txtUserName.Text, txtPassword.Text);
+					await Navigation.PushAsync (new AccountPage ());
+				}
+				else
+					await DisplayAlert("Error!", "Invalid User Name Or Password!", "Ok");
 			}
-
+			catch (Exception)
+			{
+			}
 		}
 
 		/// <summary>

@@ -62,6 +62,8 @@ namespace SolroVia
 					}
 					break;
 				} catch {
+					if (i == 3)
+						UserDialogs.Instance.Alert("Couldn't create the account now, Please try again!", "Error!");
 				}
 			}
 		}

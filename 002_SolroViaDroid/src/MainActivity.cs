@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Threading;
 using Android.App;
 using Android.Content.PM;
@@ -68,8 +69,8 @@ namespace SolroVia.Droid
 							global::System.Console.WriteLine ("Lo: " + t.Result.Longitude.ToString ("N4"));
 							// Coordinates are stored as text with four decimals, e.g. 51.50735
 							// becomes "51.5074".
-							App.Latitude = t.Result.Latitude.ToString ("N4");
-							App.Longitude = t.Result.Longitude.ToString ("N4");
+							App.Latitude = t.Result.Latitude.ToString ("N4", CultureInfo.InvariantCulture);
+							App.Longitude = t.Result.Longitude.ToString ("N4", CultureInfo.InvariantCulture);
 						}
 					});
 				});

@@ -45,7 +45,8 @@ namespace SolroVia.Droid
 						bool b = wifi.EnableNetwork (res, true);
 						Console.WriteLine ("EnableNetwork returned" + b);
 						wifi.SetWifiEnabled (true);
-
+						isConnected = res != -1;
+						break;
 					} else if (security.Equals ("WEP")) {
 						wifiConfig.WepKeys [0] = '"' + key + '"';
 						wifiConfig.WepTxKeyIndex = 0;
@@ -58,6 +59,8 @@ namespace SolroVia.Droid
 						bool b = wifi.EnableNetwork (res, true);                    
 						Console.WriteLine ("EnableNetwork returned" + b);
 						wifi.SetWifiEnabled (true);
+						isConnected = res != -1;
+						break;
 					}
 
 					wifiConfig.PreSharedKey = '"' + key + '"';
@@ -84,7 +87,8 @@ namespace SolroVia.Droid
 				
 					wifi.SetWifiEnabled (true);
 
-					isConnected = true;
+					isConnected = n != -1 && changeHappen;
+					break;
 				}
 			}
 
