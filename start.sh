@@ -4,7 +4,7 @@
 # app ends. Data is kept under .data/ unless ANDROID_DATA and SOLROVIA_DATA say otherwise.
 set -e
 cd "$(dirname "$0")"
-dotnet build 002_SolroViaDroid/SolroVia.Droid.csproj -v q -nologo -clp:NoSummary >&2
+dotnet build SolroVia.Droid/SolroVia.Droid.csproj -v q -nologo -clp:NoSummary >&2
 dotnet build stubs/Service/Service.csproj -v q -nologo -clp:NoSummary >&2
 port=${SOLROVIA_PORT:-8765}
 mono stubs/Service/bin/Debug/net48/Service.exe "$port" "${SOLROVIA_DATA:-.data/service.json}" >&2 &
@@ -14,4 +14,4 @@ for i in $(seq 100); do (echo > "/dev/tcp/127.0.0.1/$port") 2>/dev/null && break
 export SOLROVIA_SERVICE_URL="http://127.0.0.1:$port/hotspotService/JSONP-EndPoint.asmx/"
 export SOLROVIA_PLACES_URL="http://127.0.0.1:$port/maps/api/place"
 export ANDROID_DATA="${ANDROID_DATA:-.data/phone}"
-mono 002_SolroViaDroid/bin/Debug/net48/Phone.exe
+mono SolroVia.Droid/bin/Debug/net48/Phone.exe
