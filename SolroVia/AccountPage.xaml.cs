@@ -27,10 +27,10 @@ namespace SolroVia
 				btnWifiSearch.IsEnabled = false;
 			}
 			else
-				RoadDataToTableView();
+				LoadDataToTableView();
 		}
 
-		async Task RoadDataToTableView()
+		async Task LoadDataToTableView()
 		{
 			try
 			{
@@ -118,7 +118,7 @@ namespace SolroVia
 				if (resultValue != string.Empty)
 					return;
 
-				await RoadDataToTableView();
+				await LoadDataToTableView();
 			}
 			catch (Exception)
 			{
@@ -154,7 +154,7 @@ namespace SolroVia
 							if (jsonResult != string.Empty)
 								return;
 							
-							await RoadDataToTableView();
+							await LoadDataToTableView();
 						}
 						catch (Exception)
 						{
@@ -203,7 +203,7 @@ namespace SolroVia
 							catch (Exception)
 							{
 								// The update did not reach the service, so the rows are loaded again.
-								await RoadDataToTableView();
+								await LoadDataToTableView();
 							}
 						}
 						else
@@ -224,12 +224,12 @@ namespace SolroVia
 
 		void OnListTapped(object sender, ItemTappedEventArgs args)
 		{
-			var s = args.Item as WifiDetail;
+			var wifiDetail = args.Item as WifiDetail;
 			// Only a row in edit mode copies its values into the entry fields.
-			if (s.Selected)
+			if (wifiDetail.Selected)
 			{
-				txtSsid.Text = s.SSID;
-				txtKey.Text = s.SSKey;
+				txtSsid.Text = wifiDetail.SSID;
+				txtKey.Text = wifiDetail.SSKey;
 			}
 		}
 
@@ -293,7 +293,7 @@ namespace SolroVia
 
 		List<KeyValuePair<string, string>> MakeUpdatingWifiData(WifiDetail wifiDetail)
 		{
-			var encriptedKey = DependencyService.Get<ISecurityService>().Decrypt(wifiDetail.EncryptedKey, Store.SecurityPassword);
+			var decryptedKey = DependencyService.Get<ISecurityService>().Decrypt(wifiDetail.EncryptedKey, Store.SecurityPassword);
 
 			var data = new List<KeyValuePair<string, string>>()
 			{
@@ -301,7 +301,7 @@ namespace SolroVia
 				new KeyValuePair<string, string>("ClientId", Store.ClientId),
 				new KeyValuePair<string, string>("SSID", wifiDetail.SSID),
 				// A key left as the shown ciphertext prefix keeps the real key.
-				new KeyValuePair<string, string>("SSKey", wifiDetail.SSKey == wifiDetail.EncryptedKey.Substring(0, 10) ? encriptedKey : wifiDetail.SSKey),
+				new KeyValuePair<string, string>("SSKey", wifiDetail.SSKey == wifiDetail.EncryptedKey.Substring(0, 10) ? decryptedKey : wifiDetail.SSKey),
 				new KeyValuePair<string, string>("Latitude", App.Latitude),
 				new KeyValuePair<string, string>("Longitude", App.Longitude),
 				new KeyValuePair<string, string>("LandLine", string.Empty)

@@ -17,10 +17,10 @@ namespace SolroVia
             
             // Not awaited, so the constructor returns before the list is filled; exceptions from
             // the load are not observed here.
-            RoadDataToTableView();
+            LoadDataToTableView();
 		}
 
-		async Task RoadDataToTableView()
+		async Task LoadDataToTableView()
 		{
 			var jsonData = await NetworkService.PostData(new List<KeyValuePair<string, string>>(),
 			                                             "LoadAllWIFIs", "Load Available WIFIs");
@@ -75,21 +75,21 @@ namespace SolroVia
 		void OnStarClicked(object sender, EventArgs args)
 		{
 			var button = (Button)sender;  // sender is cast to button
-			var projectModel = (WifiDetail)button.CommandParameter;
+			var wifiDetail = (WifiDetail)button.CommandParameter;
 
 		    // Flag, star image and the Store.LaterSavingWifiList entry change together so the star
 		    // always matches the saved state.
-		    if (projectModel.IsSaveForLater)
+		    if (wifiDetail.IsSaveForLater)
 		    {
-                projectModel.LeftImage = "star.png";
-                projectModel.IsSaveForLater = false;
-                Store.LaterSavingWifiList.Remove(projectModel);
+                wifiDetail.LeftImage = "star.png";
+                wifiDetail.IsSaveForLater = false;
+                Store.LaterSavingWifiList.Remove(wifiDetail);
 		    }
 		    else
 		    {
-                projectModel.IsSaveForLater = true;
-                projectModel.LeftImage = "active_star.png";
-                Store.LaterSavingWifiList.Add(projectModel);
+                wifiDetail.IsSaveForLater = true;
+                wifiDetail.LeftImage = "active_star.png";
+                Store.LaterSavingWifiList.Add(wifiDetail);
 		    }
 		}
 
@@ -100,13 +100,13 @@ namespace SolroVia
 
 		void OnListTapped(object sender, ItemTappedEventArgs args)
 		{
-			var projectDetail = args.Item as WifiDetail;
+			var wifiDetail = args.Item as WifiDetail;
 			// The loading dialog is dismissed when this block ends, after the connect attempt
 			// returns.
 			using (UserDialogs.Instance.Loading("Connecting WIFI"))
 			{
-			    var key = DependencyService.Get<ISecurityService>().Decrypt(projectDetail.EncryptedKey, Store.SecurityPassword);
-			    var connect = DependencyService.Get<IWifiService>().ConnectWifi(projectDetail.SSID, key);
+			    var key = DependencyService.Get<ISecurityService>().Decrypt(wifiDetail.EncryptedKey, Store.SecurityPassword);
+			    var connect = DependencyService.Get<IWifiService>().ConnectWifi(wifiDetail.SSID, key);
 			    if (!connect)
 			    {
 			        DisplayAlert("Alarm!","This wifi is not available from your position!","Ok");

@@ -22,7 +22,7 @@ namespace SolroVia
 				// "Lon" does not.
 				if (txtLocation.Text.Length > 3 && isItemClicked == false)
 				{
-					String strUrl = String.Format(Store.strPlacesAutofillUrl + "?input={0}&key={1}", Uri.EscapeDataString(txtLocation.Text), Store.strGooglePlaceAPILey);
+					String strUrl = String.Format(Store.strPlacesAutofillUrl + "?input={0}&key={1}", Uri.EscapeDataString(txtLocation.Text), Store.strGooglePlaceAPIKey);
 					LocationPredictionClass objLocationResult = await DependencyService.Get<IWebClientService>().GetPredictionLocation(strUrl);
 
 					if (objLocationResult != null && objLocationResult.status == "OK") {
@@ -85,10 +85,10 @@ namespace SolroVia
 				ISecurityService ssService = DependencyService.Get<ISecurityService>();
 				// The plain key is recovered only here, at tap time, with the same password used
 				// to encrypt it.
-				string str = ssService.Decrypt (objWifi.EncryptedKey, Store.SecurityPassword);
+				string key = ssService.Decrypt (objWifi.EncryptedKey, Store.SecurityPassword);
 
 				IWifiService wifiService = DependencyService.Get<IWifiService>();
-				var isConnected = wifiService.ConnectWifi (objWifi.SSID, str);
+				var isConnected = wifiService.ConnectWifi (objWifi.SSID, key);
 
 				if (!isConnected) {
 					DisplayAlert ("Alarm!", "This wifi is not available from your position!", "Ok");
@@ -114,7 +114,7 @@ namespace SolroVia
 
 			// With no suggestion picked, the search uses the device's own position.
 			if (prediction != null) {
-				var url = String.Format(Store.strLatLngUrl + "?placeid={0}&key={1}", prediction.place_id, Store.strGooglePlaceAPILey);
+				var url = String.Format(Store.strLatLngUrl + "?placeid={0}&key={1}", prediction.place_id, Store.strGooglePlaceAPIKey);
 
 				var address = await DependencyService.Get<IWebClientService> ().GetLatLngFromAddr (url);
 				// If the place lookup fails, the device's own position is used.

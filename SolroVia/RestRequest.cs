@@ -27,7 +27,7 @@ namespace SolroVia
         /// PostAsync joins this prefix with the relative path by string concatenation, so
         /// requestUri must not start with a slash.
         /// </summary>
-        private String baseAuthUrl = Store.strServiceUrl;
+        private String baseUrl = Store.strServiceUrl;
 
         public RestRequest(string apiKey)
            
@@ -74,9 +74,9 @@ namespace SolroVia
 			_httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
 
 			// Sends fields as application/x-www-form-urlencoded, escaping each key and value.
-			FormUrlEncodedContent objects = new FormUrlEncodedContent(postData);
+			FormUrlEncodedContent content = new FormUrlEncodedContent(postData);
 
-			var response = await _httpClient.PostAsync((baseAuthUrl + requestUri), objects);
+			var response = await _httpClient.PostAsync((baseUrl + requestUri), content);
             return new RestResponse(response);
         }
 

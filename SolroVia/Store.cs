@@ -12,7 +12,7 @@ namespace SolroVia
         /// </summary>
         public static string ClientId { get; set; }
 
-		public static string strGooglePlaceAPILey = "YOUR_GOOGLE_PLACES_API_KEY";
+		public static string strGooglePlaceAPIKey = "YOUR_GOOGLE_PLACES_API_KEY";
 		public static string strPlacesUrl = System.Environment.GetEnvironmentVariable("SOLROVIA_PLACES_URL") ?? "https://maps.googleapis.com/maps/api/place";
 		public static string strPlacesAutofillUrl = strPlacesUrl + "/autocomplete/json";
 		public static string strLatLngUrl = strPlacesUrl + "/details/json";
