@@ -18,7 +18,7 @@ namespace SolroVia.Droid
 		protected override void OnElementChanged(ElementChangedEventArgs<ListView> e)
 		{
 			base.OnElementChanged(e);	
-			Control.Background = (global::Android.Graphics.Drawables.Drawable)Resources.GetDrawable(Resource.Drawable.gray_list_border);
+			Control.Background = Resources.GetDrawable(Resource.Drawable.gray_list_border);
 
 		}
 	}

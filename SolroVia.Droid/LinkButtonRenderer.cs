@@ -23,7 +23,7 @@ namespace SolroVia.Droid
             base.OnElementChanged(e);
 
             //Get the Native Control
-            Android.Widget.Button nativeButton = (Android.Widget.Button)Control;
+            Android.Widget.Button nativeButton = Control;
             //Setting the background
             nativeButton.Background = Resources.GetDrawable(Resource.Drawable.link_style);
             //Set the text Paint Flags to support underline

@@ -17,9 +17,8 @@ namespace SolroVia.Droid
 		protected override void OnElementChanged(ElementChangedEventArgs<Xamarin.Forms.Button> e)
 		{
 			base.OnElementChanged(e);
-			Android.Widget.Button nativeButton = (Android.Widget.Button)Control;
 			//Setting the background
-			nativeButton.Background = this.Resources.GetDrawable(Resource.Drawable.no_border);
+			Control.Background = this.Resources.GetDrawable(Resource.Drawable.no_border);
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace SolroVia.Droid
 		protected override void OnElementChanged(ElementChangedEventArgs<Entry> e)
 		{
 			base.OnElementChanged(e);
-				Control.Background = (global::Android.Graphics.Drawables.Drawable)Resources.GetDrawable(Resource.Drawable.no_border);
+				Control.Background = Resources.GetDrawable(Resource.Drawable.no_border);
 				//center text vertically
 				Control.Gravity = GravityFlags.CenterVertical;
 		}

@@ -48,9 +48,7 @@ namespace SolroVia.Droid
 					client.Credentials = new NetworkCredential(Ws.UserAccount,Ws.UserPassword);
 					client.Headers [HttpRequestHeader.ContentType] = Ws.JsonContentType;
 
-					var json = await client.DownloadStringTaskAsync(strURL);
-
-					return json;
+					return await client.DownloadStringTaskAsync(strURL);
 				}
 				catch (Exception e)
 				{

@@ -257,9 +257,7 @@ namespace SolroVia
 				return string.Empty;
 			}
 
-			var jsonObject = htmlDocument.DocumentNode.InnerText.Trim();
-
-			return jsonObject;
+			return htmlDocument.DocumentNode.InnerText.Trim();
 		}
 
 		void InitButtons(string deleteIcon, string checkIcon)

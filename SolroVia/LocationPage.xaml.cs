@@ -40,10 +40,7 @@ namespace SolroVia
 		{
 			try
 			{
-				List<KeyValuePair<string, string>> args1;
-
-				args1 = await MakeLoadWifiLocation();
-				string strWifis = await NetworkService.PostData (args1, "LoadAllWIFIsByLatLng", "Load WIFIs By Location");
+				string strWifis = await NetworkService.PostData (await MakeLoadWifiLocation (), "LoadAllWIFIsByLatLng", "Load WIFIs By Location");
 
 				var objWifiValue = BasePage.GetWifiValue (strWifis);
 				// With no nearby results, the saved-for-later list is shown instead.

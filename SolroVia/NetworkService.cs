@@ -29,7 +29,7 @@ namespace SolroVia
             RestResponse response = await new RestRequest().PostAsync("Account/Login", postData);
             // The body is parsed as a JSON array of strings and only its first element is used; an
             // empty array throws.
-            String html = ((RestResponse)response).GetAsList<string>().First();
+            String html = response.GetAsList<string>().First();
             HtmlDocument dataDoc = new HtmlDocument();
             dataDoc.LoadHtml(html);
             // Throws if the page lacks the hidLoginValid element or its value attribute; only the
@@ -50,7 +50,7 @@ namespace SolroVia
 
             RestResponse response = await new RestRequest().PostAsync("Account/Register", postData);
             // Success means the first string in the returned JSON array is exactly "1".
-            return ((RestResponse)response).GetAsList<string>().First() == "1";
+            return response.GetAsList<string>().First() == "1";
         }
 		/// <summary>
 		/// Returns the first string of the JSON array reply; the caller parses it further.
@@ -59,8 +59,7 @@ namespace SolroVia
 		{
 			using IProgressDialog loadingDialog = UserDialogs.Instance.Loading(loadingMessage);
 			RestResponse response = await new RestRequest().PostAsync(requiredUrl, postData);
-			String html = ((RestResponse)response).GetAsList<string>().First();
-			return html;
+			return response.GetAsList<string>().First();
 		}
 
         private static LoginUser CreateClientModel(String userName, String password)
