@@ -189,10 +189,11 @@ namespace SolroVia
 					OkText = "Yes",
 					OnConfirm = async bYes =>
 					{
+						// Either answer ends edit mode, so the row shows check and pencil again.
+						wifiDetail.LeftImage = "check.png";
+						wifiDetail.RightImage = "pencil.png";
 						if (bYes)
 						{
-							wifiDetail.LeftImage = "check.png";
-							wifiDetail.RightImage = "pencil.png";
 							wifiDetail.SSID = txtSsid.Text;
 							wifiDetail.SSKey = txtKey.Text;
 
@@ -205,11 +206,6 @@ namespace SolroVia
 								// The update did not reach the service, so the rows are loaded again.
 								await LoadDataToTableView();
 							}
-						}
-						else
-						{
-							wifiDetail.LeftImage = "check.png";
-							wifiDetail.RightImage = "pencil.png";
 						}
 					}
 				};
